@@ -22,8 +22,8 @@ namespace mineZo
     {
 
         public static string text = "";
-        public static string openfilter = "ملفات txt|*.txt|ملفات pdf|*.pdf|ملفات docx|*.docx|ملفات RTF|*.RTF|ملفات html|*.html|كافة الملفات|*.*";
-        public static string savefilter = "ملفات txt|*.txt|ملفات docx|*.docx|ملفات RTF|*.RTF|ملفات html|*.html|ملف برايل brl|*.brl|كافة الملفات|*.*";
+        public static string openfilter = "ملفات txt|*.txt|ملفات pdf|*.pdf|ملفات docx|*.docx|ملفات RTF|*.rtf|ملفات html|*.html|كافة الملفات|*.*";
+        public static string savefilter = "ملفات txt|*.txt|ملفات docx|*.docx|ملفات RTF|*.rtf|ملفات html|*.html|ملف برايل brl|*.brl|كافة الملفات|*.*";
         public static string savem1 = "هل ترغب في حفظ التغييرات الحالية";
         public static string savem2 = "تعديل";
         public static string ver1 = "رقم الاصدار الحالي هو ";
@@ -178,7 +178,7 @@ namespace mineZo
                 {
                     filepath = filepath + "{" + cmd2;
                     //ファイル名だけ取り出し
-                    int i = cmd2.LastIndexOf("\\");
+                    int i = cmd2.LastIndexOf(Path.DirectorySeparatorChar);
                     filename = cmd2.Substring(i + 1);
                     label1.Text = filename;
                     this.Text = filename;
@@ -273,7 +273,7 @@ namespace mineZo
                 {
                     filepath = filepath + "{" + dlg.FileName;
                     //ファイル名だけ取り出し
-                    int i = dlg.FileName.LastIndexOf("\\");
+                    int i = dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                     filename = dlg.FileName.Substring(i + 1);
                     label1.Text = filename;
                     this.Text = filename;
@@ -318,6 +318,7 @@ namespace mineZo
                             doc.ActiveWindow.Selection.WholeStory();
                             doc.ActiveWindow.Selection.Copy();
                             //ここに記録したい相手のコントロールを書く
+                            maintext.Clear();
                             maintext.Paste();
                             IDataObject j = Clipboard.GetDataObject();
                             Clipboard.SetDataObject(string.Empty);
@@ -335,7 +336,7 @@ namespace mineZo
                 }
                 else
                 {
-                    if (filepath2.EndsWith(".rtf"))
+                    if (filepath2.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase))
                     {
                         maintext.LoadFile(filepath2);
                     }
@@ -399,7 +400,7 @@ namespace mineZo
                 FilterIndex2 = dlg.FilterIndex;
                 filepath2 = dlg.FileName;
                 //ファイル名だけ取り出し
-                int i = dlg.FileName.LastIndexOf("\\");
+                int i = dlg.FileName.LastIndexOf(Path.DirectorySeparatorChar);
                 string name = dlg.FileName.Substring(i + 1);
                 this.Text = name;
                 save2();
@@ -416,7 +417,8 @@ namespace mineZo
                 {
                     string directoryName = System.IO.Path.GetDirectoryName(filepath2);
                     string fileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(filepath2);
-                    filepath2 = directoryName + "\\" + fileNameWithoutExt +".txt";
+                    filepath2 = System.IO.Path.Combine(directoryName, fileNameWithoutExt +".txt");
+                    save2();
                   }
                 else
                 {
@@ -426,7 +428,7 @@ namespace mineZo
                     }
                     else
                     {
-                        if (filepath2.EndsWith(".rtf"))
+                        if (filepath2.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase))
                         {
                             maintext.SaveFile(filepath2);
                         }
@@ -446,7 +448,7 @@ namespace mineZo
             }
             else
             {
-                if (filepath2.EndsWith(".rtf"))
+                if (filepath2.EndsWith(".rtf", StringComparison.OrdinalIgnoreCase))
                 {
                     maintext.SaveFile(filepath2);
                 }
@@ -686,7 +688,7 @@ namespace mineZo
              findForm = "find";
             if (findDlg == null || findDlg.IsDisposed)
             {                                                                 // ダイアログを開く
-                findDlg = new findDialog(((ToolStripMenuItem)(sender)).Name == "menuFind" ? dialogMode.Find : dialogMode.Replace, maintext);
+                findDlg = new findDialog(((ToolStripMenuItem)(sender)).Name == "menufind" ? dialogMode.Find : dialogMode.Replace, maintext);
                 findDlg.ShowDialog(this);
             }
            
@@ -799,7 +801,7 @@ namespace mineZo
 
         private void checkingUpdate()
         {
-            string path = "http://updates.editor-site.example/soft/mineZo" + version;
+            string path = ConfigurationManager.AppSettings["update server"] + "mineZo" + version;
             WebRequest.DefaultWebProxy = null;
             var statusCode = GetStatusCode(path);
             int intStatus = (int)statusCode;
@@ -813,7 +815,7 @@ namespace mineZo
                 //何が選択されたか調べる
                 if (result1 == DialogResult.Yes)
                 {
-                    string path2 = "http://updates.editor-site.example/soft/mineZo.exe";
+                    string path2 = ConfigurationManager.AppSettings["update server"] + "mineZo.exe";
                     WebRequest.DefaultWebProxy = null;
                     var statusCode2 = GetStatusCode(path2);
                     int intStatus2 = (int)statusCode2;
@@ -824,7 +826,7 @@ namespace mineZo
                     else
                     {
                         WebClient w = new WebClient();
-                        w.DownloadFile("http://updates.editor-site.example/soft/mineZo.exe", "mineZo2.exe");
+                        w.DownloadFile(path2, "mineZo2.exe");
                         w.Dispose();
                         MessageBox.Show(updatefinish);
                         Process.Start("mineZo2.exe");
@@ -1259,8 +1261,8 @@ namespace mineZo
             ver2 = "all right reserved for sami haddad";
             savem1 = "do you want to save this text?";
             savem2 = "save";
-            openfilter = "txt file|*.txt|pdf files|*.pdf|docx files|*.docx|RTF files|*.RTF|html files|*.html|all file|*.*";
-            savefilter = "txt file|*.txt|docx files|*.docx|RTF files|*.RTF|html files|*.html|brl braille file|*.brl|all files|*.*";
+            openfilter = "txt file|*.txt|pdf files|*.pdf|docx files|*.docx|RTF files|*.rtf|html files|*.html|all file|*.*";
+            savefilter = "txt file|*.txt|docx files|*.docx|RTF files|*.rtf|html files|*.html|brl braille file|*.brl|all files|*.*";
             update1 = "do you want to down load the new version";
             update2 = "new version";
             network1 = "net work not found";
@@ -1320,8 +1322,8 @@ namespace mineZo
             ver2 = "。作者、サミ・ハッダードです。";
             savem1 = "テキストが変更されています。保存しますか？";
             savem2 = "保存";
-            openfilter = "txtファイル|*.txt|pdfファイル|*.pdf|ワードファイル|*.docx|RTFファイル|*.RTF|htmlファイル|*.html|すべてのファイル|*.*";
-            savefilter = "txtファイル|*.txt|ワードファイル|*.docx|RTFファイル|*.RTF|htmlファイル|*.html|点字ファイル|*.brl|すべてのファイル|*.*";
+            openfilter = "txtファイル|*.txt|pdfファイル|*.pdf|ワードファイル|*.docx|RTFファイル|*.rtf|htmlファイル|*.html|すべてのファイル|*.*";
+            savefilter = "txtファイル|*.txt|ワードファイル|*.docx|RTFファイル|*.rtf|htmlファイル|*.html|点字ファイル|*.brl|すべてのファイル|*.*";
             update1 = "新しいバージョンをダウンロードしますか？";
             update2 = "アップデート";
             network1 = "ネットワークが見つかりません";
