@@ -81,6 +81,17 @@ namespace mineZo.Tests
         }
 
         [Fact]
+        public void SaveBrlWritesArabicBraille()
+        {
+            Form1 form = App.Start();
+            App.Text(form).Text = "بت 12";
+            Form1.filepath2 = App.Sample("text.brl");
+            App.Call(form, "save");
+            Assert.Equal("bt #ab", File.ReadAllText(Form1.filepath2));
+            form.Dispose();
+        }
+
+        [Fact]
         public void SaveAsRtfWithoutExtensionWritesRtfThatOpensAgainAsRtf()
         {
             Form1 form = App.Start();
