@@ -77,6 +77,12 @@ namespace mineZo.Tests
             Get<ToolStripMenuItem>(form, name).PerformClick();
         }
 
+        // ショートカットキーを押す（WM_KEYDOWN が form に届いたように）
+        public static bool Key(Form form, Keys keys)
+        {
+            return (bool)Call(form, "ProcessCmdKey", Message.Create(form.Handle, 0x100, IntPtr.Zero, IntPtr.Zero), keys);
+        }
+
         public static void Press(Form form, string button)
         {
             Get<Button>(form, button).PerformClick();

@@ -38,6 +38,10 @@ namespace mineZo.Tests
             App.Click(form, "editline");
             Assert.Equal("one\ntwo\nthree", App.Plain(form).TrimEnd());
             Assert.Equal("تم نسخ 2حرفا\nتم قطع 2حرفا\nتم تظليل 21حرفا\n", App.Spoken());
+            // 日付と時刻は F7 で入る
+            text.Select(0, 0);
+            Assert.True(App.Key(form, Keys.F7));
+            Assert.StartsWith(DateTime.Now.ToShortDateString(), text.Text);
             form.Dispose();
         }
 

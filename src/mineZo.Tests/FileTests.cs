@@ -29,13 +29,13 @@ namespace mineZo.Tests
             form.Dispose();
         }
 
-        static string TwoPages()
+        static string TwoPages(string name = "two.pdf")
         {
             PdfDocumentBuilder builder = new PdfDocumentBuilder();
             PdfDocumentBuilder.AddedFont font = builder.AddStandard14Font(Standard14Font.Helvetica);
             builder.AddPage(595, 842).AddText("first words", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
             builder.AddPage(595, 842).AddText("second words", 12, new UglyToad.PdfPig.Core.PdfPoint(50, 700), font);
-            string path = App.Sample("two.pdf");
+            string path = App.Sample(name);
             File.WriteAllBytes(path, builder.Build());
             return path;
         }
@@ -118,14 +118,17 @@ namespace mineZo.Tests
         public void TextFromPdfIsSavedBesideItOnClosing()
         {
             Form1 form = App.Start();
-            string path = TwoPages();
-            File.Delete(App.Sample("two.txt"));
-            App.Answer(() => Open(form, path), App.Ok);
+            // 大文字の拡張子 .PDF でも PDF として読み、PDF は上書きしない
+            string path = TwoPages("TWO.PDF");
+            byte[] pdf = File.ReadAllBytes(path);
+            File.Delete(App.Sample("TWO.txt"));
+            Assert.Equal(new[] { "2 page " }, App.Answer(() => Open(form, path), App.Ok));
             App.Text(form).Text = "changed\nwords";
             App.Text(form).Modified = true;
             var seen = App.Answer(() => App.Click(form, "menuEnd"), App.Yes);
             Assert.Equal(new[] { Form1.savem1 }, seen);
-            Assert.Equal("changed\r\nwords", File.ReadAllText(App.Sample("two.txt")));
+            Assert.Equal("changed\r\nwords", File.ReadAllText(App.Sample("TWO.txt")));
+            Assert.Equal(pdf, File.ReadAllBytes(path));
         }
     }
 }

@@ -42,12 +42,15 @@ namespace mineZo.Tests
             using (Serve(true))
             {
                 Assert.Equal(new[] { Form1.updateno }, App.Answer(() => App.Click(form, "check"), App.Ok));
+                Assert.Equal(new[] { Form1.updateno }, App.Answer(() => App.Key(form, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.U), App.Ok));
             }
             using (Serve(false))
             {
                 Assert.Equal(new[] { Form1.update1 }, App.Answer(() => App.Click(form, "check"), App.No));
             }
             Assert.False(File.Exists("mineZo2.exe"));
+            // サーバーに届かない: 落ちずに知らせる
+            Assert.Equal(new[] { Form1.network1 }, App.Answer(() => App.Click(form, "check"), App.Ok));
             form.Dispose();
         }
     }

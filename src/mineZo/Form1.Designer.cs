@@ -292,9 +292,9 @@ namespace mineZo {
             // edittime
             // 
             this.edittime.Name = "edittime";
-            this.edittime.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
+            this.edittime.ShortcutKeys = System.Windows.Forms.Keys.F7;
             this.edittime.Size = new System.Drawing.Size(132, 22);
-            this.edittime.Text = "التاريخ والوقت(&F5)";
+            this.edittime.Text = "التاريخ والوقت(&F7)";
             this.edittime.Click += new System.EventHandler(this.edittime_Click);
             // 
             // findmenu
@@ -384,7 +384,7 @@ namespace mineZo {
             // check
             // 
             this.check.Name = "check";
-            this.check.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+            this.check.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.U)));
             this.check.Size = new System.Drawing.Size(158, 22);
             this.check.Text = "تحديث البرنامج";
             this.check.Click += new System.EventHandler(this.check_Click);

@@ -287,7 +287,7 @@ namespace mineZo
 
         private void read()
         {
-            if (filepath2.EndsWith(".pdf"))
+            if (filepath2.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
             {
                 menusave.Enabled = false;
                 ExtractTextFromPdf(filepath2);
@@ -295,7 +295,7 @@ namespace mineZo
             else
             {
                 menusave.Enabled = true;
-                if (filepath2.EndsWith(".docx"))
+                if (filepath2.EndsWith(".docx", StringComparison.OrdinalIgnoreCase))
                 {
                     //声明Word应用程序类的变量
                     Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
@@ -413,7 +413,7 @@ namespace mineZo
             if (filepath2 == "") savemenu();
             else
             {
-                if (filepath2.EndsWith(".pdf"))
+                if (filepath2.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase))
                 {
                     string directoryName = System.IO.Path.GetDirectoryName(filepath2);
                     string fileNameWithoutExt = System.IO.Path.GetFileNameWithoutExtension(filepath2);
@@ -422,7 +422,7 @@ namespace mineZo
                   }
                 else
                 {
-                    if (filepath2.EndsWith(".docx"))
+                    if (filepath2.EndsWith(".docx", StringComparison.OrdinalIgnoreCase))
                     {
                         saveword();
                     }
@@ -442,7 +442,7 @@ namespace mineZo
         }
         private void save2()
         {
-            if (filepath2.EndsWith(".docx"))
+            if (filepath2.EndsWith(".docx", StringComparison.OrdinalIgnoreCase))
             {
                 saveword();
             }
@@ -455,7 +455,7 @@ namespace mineZo
                 else
                 {
                     StreamWriter sw = new StreamWriter(filepath2);
-                    if (filepath2.EndsWith(".brl"))
+                    if (filepath2.EndsWith(".brl", StringComparison.OrdinalIgnoreCase))
                     {
                         honbun1 = maintext.Text;
                         honbun2 = "";
@@ -856,7 +856,16 @@ namespace mineZo
                 MessageBox.Show(network1);
             }
             else
-                checkingUpdate();
+            {
+                try
+                {
+                    checkingUpdate();
+                }
+                catch (WebException)
+                {
+                    MessageBox.Show(network1);
+                }
+            }
         }
 
 
