@@ -418,7 +418,7 @@ namespace mineZo {
             this.maintext.Multiline = true;
             this.maintext.Name = "maintext";
             this.maintext.Size = new System.Drawing.Size(702, 429);
-            this.maintext.AcceptsTab = true; // チェ叩RがTabキーを叩付とタブ文字入力を行い、フォカ叩Xを移動しない
+            this.maintext.AcceptsTab = true; // Tabキーを押すとタブ文字を入力し、フォーカスを移動しない
             this.maintext.WordWrap = false; // 行の折り返しはしない
             this.maintext.TabIndex = 2;
             this.maintext.Text = "";

@@ -82,7 +82,7 @@ namespace mineZo
             string strExt = ".txt";
             //ファイル名を開くときに使われるコマンドライン
             string strCmd = "\"" + Application.ExecutablePath + "\" \"%1\"";
-            //拡張子に関連付けられているプログ叩IDの値
+            //拡張子に関連付けられているプログラムIDの値
             string strProgID = Application.ProductName + ".0";
             //FileTypeの名前
             string strDescription = "MyApplication File";
@@ -98,12 +98,12 @@ namespace mineZo
             RegistryKey regClasses = Registry.ClassesRoot;
             //拡張子のキーを作成
             RegistryKey regExt = regClasses.CreateSubKey(strExt);
-            //拡張すに関連付けられているプログ叩IDを設定
+            //拡張子に関連付けられているプログラムIDを設定
             regExt.SetValue("", strProgID);
             //拡張子に関連付けを閉じる
             regExt.Close();
 
-            //FileTypoキーを作成
+            //FileTypeキーを作成
             RegistryKey regProgID = regClasses.CreateSubKey(strProgID);
             //FileTypeの説明を設定
             regProgID.SetValue("", strDescription);
@@ -112,7 +112,7 @@ namespace mineZo
 
             //シェル動詞キーを作成
             RegistryKey regShell = regClasses.CreateSubKey(strProgID + "\\shell\\" + strVerb);
-            //OpenWithの（メニュー表示色）設定
+            //OpenWithの（メニュー表示名）設定
             regShell.SetValue("", strOpenWith);
             //シェル動詞キーを閉じる
             regShell.Close();
@@ -740,7 +740,7 @@ namespace mineZo
         /// <summary>
         /// フォント選択ダイアログ
         /// </summary>
-        //FontDialogで選択Cofont変更
+        //FontDialogで選択したフォントに変更
         private void font_Click(object sender, EventArgs e)
         {
             FontDialog dlg = new FontDialog();
@@ -919,7 +919,7 @@ namespace mineZo
             }
         }
 
-        //文字コ判定
+        //文字コード判定
         public static Encoding GetCode(Byte[] bytes)
         {
             int len = bytes.Length;
@@ -1029,7 +1029,7 @@ namespace mineZo
                     b3 = bytes[i + 2];
                     if (b1 == 0x8F && 0xA1 <= b2 && b2 <= 0xFE && 0xA1 <= b3 && b3 <= 0xFE)
                     {
-                        //EUC凡囲。
+                        //EUC範囲。
                         euc += 3;
                         i += 2;
                     }
