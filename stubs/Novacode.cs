@@ -15,31 +15,10 @@ namespace Novacode
         center
     }
 
-    public class Header
-    {
-    }
-
-    public class Footer
-    {
-    }
-
-    public class Headers
-    {
-        public Header odd;
-    }
-
-    public class Footers
-    {
-        public Footer odd;
-    }
-
     public class DocX : IDisposable
     {
         private WordprocessingDocument document;
         private W.Body body;
-
-        public Headers Headers { get; private set; }
-        public Footers Footers { get; private set; }
 
         private DocX(WordprocessingDocument document)
         {
@@ -65,7 +44,6 @@ namespace Novacode
             HeaderPart part = document.MainDocumentPart.AddNewPart<HeaderPart>();
             part.Header = new W.Header(new W.Paragraph());
             Section().PrependChild(new W.HeaderReference { Type = W.HeaderFooterValues.Default, Id = document.MainDocumentPart.GetIdOfPart(part) });
-            Headers = new Headers { odd = new Header() };
         }
 
         public void AddFooters()
@@ -73,7 +51,6 @@ namespace Novacode
             FooterPart part = document.MainDocumentPart.AddNewPart<FooterPart>();
             part.Footer = new W.Footer(new W.Paragraph());
             Section().PrependChild(new W.FooterReference { Type = W.HeaderFooterValues.Default, Id = document.MainDocumentPart.GetIdOfPart(part) });
-            Footers = new Footers { odd = new Footer() };
         }
 
         private W.SectionProperties Section()

@@ -155,7 +155,6 @@ namespace mineZo
 
             if (ConfigurationManager.AppSettings["play music"] == ("true"))
             {
-                Assembly myAssembly = Assembly.GetExecutingAssembly();
                 Stream wavFile = myAssembly.GetManifestResourceStream("editor.start.wav");
                 SoundPlayer player = new SoundPlayer(wavFile);
                 player.Play();
@@ -196,8 +195,6 @@ namespace mineZo
             {
                 document.AddHeaders();
                 document.AddFooters();
-                Header header_odd = document.Headers.odd;
-                Footer footer_odd = document.Footers.odd;
                 document.InsertParagraph(maintext.Text).FontSize(15).SpacingAfter(50).Alignment = Alignment.center;
                 document.Save();
             }
@@ -306,7 +303,6 @@ namespace mineZo
                     object Object_NewTemplate = false;
                     object Object_DocumentType = true;
                     object Object_Visible = Type.Missing;
-                    object Object_Missing = string.Empty;
                     try
                     {
                         Microsoft.Office.Interop.Word.Documents docs = wordApp.Documents;
@@ -320,7 +316,6 @@ namespace mineZo
                             //ここに記録したい相手のコントロールを書く
                             maintext.Clear();
                             maintext.Paste();
-                            IDataObject j = Clipboard.GetDataObject();
                             Clipboard.SetDataObject(string.Empty);
                         
                      }
@@ -465,9 +460,7 @@ namespace mineZo
                     }
                     else
                     {
-                        String honbun3 = "";
-                        honbun3 = maintext.Text;
-                        honbun2 = honbun3.Replace("\n", "\r\n");
+                        honbun2 = maintext.Text.Replace("\n", "\r\n");
                         sw.Write(honbun2);
                         sw.Close();
 
@@ -499,8 +492,7 @@ namespace mineZo
             while (true)
             {
                 //改行を見つけたら行+1する
-                int iLen = honbun.IndexOf('\n', startPos);
-                i = iLen;
+                i = honbun.IndexOf('\n', startPos);
                 if (i >= sPos || i <= -1) break;
 
                 startPos = i + 1;
@@ -592,17 +584,13 @@ namespace mineZo
             while (true)
             {
                 //改行を見つけたら行+1する
-                int iLen = honbun.IndexOf('\n', startPos);
-                i = iLen;
+                i = honbun.IndexOf('\n', startPos);
                 if (i >= sPos || i <= -1) break;
 
                 startPos = i + 1;
                 //行追加
                 row++;
             }
-
-            //行の先頭から現在位置の差が列（文字）
-            int colum = sPos - startPos + 1;
 
             var lines = maintext.Lines;
             string str = "\r\n" + lines[row - 1];
@@ -672,8 +660,6 @@ namespace mineZo
         private void edittime_Click(object sender, EventArgs e)
         {
             DateTime dt = DateTime.Now;
-            string str1 = dt.ToString("yyyy/MM/dd (ddd) HH:mm:ss");
-            string str2 = dt.ToString("yyyy年MM月dd日 (dddd) tt hh時mm分ss秒");
             maintext.SelectedText = dt.ToString();
 
         }
@@ -775,7 +761,7 @@ namespace mineZo
 
         public HttpStatusCode GetStatusCode(string url)
         {
-            var request = (HttpWebRequest)WebRequest.Create(url);
+            var request = WebRequest.Create(url);
             HttpWebResponse response = null;
             try
             {
@@ -923,7 +909,7 @@ namespace mineZo
         public static Encoding GetCode(Byte[] bytes)
         {
             int len = bytes.Length;
-            byte b1, b2, b3, b4;
+            byte b1, b2, b3;
 
             //Unicodeか
             Boolean isBinary = false;
