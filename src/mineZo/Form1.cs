@@ -688,7 +688,7 @@ namespace mineZo
             findForm = "findnext";
             if (findDlg == null || findDlg.IsDisposed)
             {                                                                 // ダイアログを開く
-                findDlg = new findDialog(((ToolStripMenuItem)(sender)).Name == "menuFind" ? dialogMode.Find : dialogMode.Replace, maintext);
+                findDlg = new findDialog(((ToolStripMenuItem)(sender)).Name == "menufind" ? dialogMode.Find : dialogMode.Replace, maintext);
                 findDlg.ShowDialog(this);
             }
 
@@ -700,7 +700,7 @@ namespace mineZo
             findForm = "replace";
             if (findDlg == null || findDlg.IsDisposed)
             {                  
-                findDlg = new findDialog(((ToolStripMenuItem)(sender)).Name == "menuFind" ? dialogMode.Find : dialogMode.Replace, maintext);
+                findDlg = new findDialog(((ToolStripMenuItem)(sender)).Name == "menufind" ? dialogMode.Find : dialogMode.Replace, maintext);
                 findDlg.ShowDialog(this);
             }
         }
