@@ -84,10 +84,10 @@ namespace mineZo.Tests
         public void SaveBrlWritesArabicBraille()
         {
             Form1 form = App.Start();
-            App.Text(form).Text = "بت 12";
+            App.Text(form).Text = "بّت 12";
             Form1.filepath2 = App.Sample("text.brl");
             App.Call(form, "save");
-            Assert.Equal("bt #ab", File.ReadAllText(Form1.filepath2));
+            Assert.Equal(",bt #ab", File.ReadAllText(Form1.filepath2));
             form.Dispose();
         }
 

@@ -1087,34 +1087,33 @@ namespace mineZo
         private void braillesave()
         {
 
-            String temp11 = honbun1.Replace("بّ", "ّب");
-            String temp12 = temp11.Replace("تّ", "ّت");
-            String temp13 = temp12.Replace("ثّ", "ّث");
-            String temp14 = temp13.Replace("جّ", "ّج");
-            String temp15 = temp14.Replace("حّ", "ّح");
-            String temp16 = temp15.Replace("خّ", "ّخ");
-            String temp17 = temp16.Replace("دّ", "ّد");
-            String temp18 = temp17.Replace("ذّ", "ّذ");
-            String temp19 = temp18.Replace("رّ", "ّر");
-            String temp20 = temp19.Replace("زّ", "ّز");
-            String temp21 = temp20.Replace("سّ", "ّس");
-            String temp22 = temp21.Replace("شّ", "ّش");
-            String temp23 = temp22.Replace("صّ", "ّص");
-            String temp24 = temp23.Replace("ضّ", "ّض");
-            String temp25 = temp24.Replace("طّ", "ّط");
-            String temp26 = temp25.Replace("ظّ", "ّظ");
-            String temp27 = temp26.Replace("عّ", "ّع");
-            String temp28 = temp27.Replace("غّ", "ّغ");
-            String temp29 = temp28.Replace("فّ", "ّف");
-            String temp30 = temp29.Replace("قّ", "ّق");
-            String temp31 = temp30.Replace("كّ", "ّك");
-            String temp32 = temp31.Replace("لّ", "ّل");
-            String temp33 = temp32.Replace("مّ", "ّم");
-            String temp34 = temp33.Replace("نّ", "ّن");
-            String temp35 = temp34.Replace("هّ", "ّه");
-            String temp36 = temp35.Replace("وّ", "ّو");
-            String temp37 = temp36.Replace("يّ", "ّي");
-            honbun1 = temp37;
+            honbun1 = honbun1.Replace("بّ", "ّب");
+            honbun1 = honbun1.Replace("تّ", "ّت");
+            honbun1 = honbun1.Replace("ثّ", "ّث");
+            honbun1 = honbun1.Replace("جّ", "ّج");
+            honbun1 = honbun1.Replace("حّ", "ّح");
+            honbun1 = honbun1.Replace("خّ", "ّخ");
+            honbun1 = honbun1.Replace("دّ", "ّد");
+            honbun1 = honbun1.Replace("ذّ", "ّذ");
+            honbun1 = honbun1.Replace("رّ", "ّر");
+            honbun1 = honbun1.Replace("زّ", "ّز");
+            honbun1 = honbun1.Replace("سّ", "ّس");
+            honbun1 = honbun1.Replace("شّ", "ّش");
+            honbun1 = honbun1.Replace("صّ", "ّص");
+            honbun1 = honbun1.Replace("ضّ", "ّض");
+            honbun1 = honbun1.Replace("طّ", "ّط");
+            honbun1 = honbun1.Replace("ظّ", "ّظ");
+            honbun1 = honbun1.Replace("عّ", "ّع");
+            honbun1 = honbun1.Replace("غّ", "ّغ");
+            honbun1 = honbun1.Replace("فّ", "ّف");
+            honbun1 = honbun1.Replace("قّ", "ّق");
+            honbun1 = honbun1.Replace("كّ", "ّك");
+            honbun1 = honbun1.Replace("لّ", "ّل");
+            honbun1 = honbun1.Replace("مّ", "ّم");
+            honbun1 = honbun1.Replace("نّ", "ّن");
+            honbun1 = honbun1.Replace("هّ", "ّه");
+            honbun1 = honbun1.Replace("وّ", "ّو");
+            honbun1 = honbun1.Replace("يّ", "ّي");
 
 
                 for (int i = 0; i < honbun1.Length; i++)
